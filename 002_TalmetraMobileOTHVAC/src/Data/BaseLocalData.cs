@@ -1,0 +1,44 @@
+using System;
+using System.Linq;
+using System.Threading.Tasks;
+using Talmetra.Mobile.OTHVAC.Core;
+using Talmetra.Mobile.OTHVAC.Extensions;
+using SQLite;
+
+namespace Talmetra.Mobile.OTHVAC.Data
+{
+    /// <summary>
+    /// Shared base for the local stores; each closed generic type gets its own flag, but the
+    /// connection is built once per type argument on first use.
+    /// </summary>
+    public abstract class BaseLocalData<T>
+    {
+        private static bool _initialized = false;
+        private static readonly Lazy<SQLiteAsyncConnection> lazyInitializer = new Lazy<SQLiteAsyncConnection>(() =>
+        {
+            return new SQLiteAsyncConnection(Constants.Data.DatabasePath, SQLiteOpenFlags.ReadWrite | SQLiteOpenFlags.Create | SQLiteOpenFlags.SharedCache | SQLiteOpenFlags.ProtectionCompleteUnlessOpen, true);
+        });
+        public static SQLiteAsyncConnection Database => lazyInitializer.Value;
+
+        public BaseLocalData()
+        {
+            // Table setup runs in the background, so the first query may start before the table
+            // exists.
+            InitializeAsync().SafeFireAndForget(false);
+        }
+
+        private async Task InitializeAsync()
+        {
+            if (!_initialized)
+            {
+                // Creates the table only when no mapping for the type is known yet.
+                if (!Database.TableMappings.Any(m => m.MappedType.Name == typeof(T).Name))
+                {
+                    await Database.CreateTablesAsync(CreateFlags.None, typeof(T)).ConfigureAwait(false);
+
+                    _initialized = true;
+                }
+            }
+        }
+    }
+}

@@ -1,0 +1,100 @@
+using System;
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using Talmetra.Mobile.OTHVAC.Models;
+using Talmetra.Mobile.OTHVAC.ViewModels;
+using System.Net.Http;
+using Newtonsoft.Json;
+using System.Net.Http.Headers;
+using Talmetra.Mobile.OTHVAC.Requests;
+using Talmetra.Mobile.OTHVAC.Core;
+using Talmetra.Mobile.OTHVAC.Services;
+using Talmetra.Mobile.OTHVAC.Models.Enums;
+using Talmetra.Mobile.OTHVAC.Extensions;
+using Microsoft.Extensions.Caching.Memory;
+
+namespace Talmetra.Mobile.OTHVAC.Services
+{
+    /// <summary>
+    /// Tenant lookups. The list results are cached in a process-wide memory cache.
+    /// </summary>
+    public class TenantDataStore
+    {
+        /// <summary>
+        /// A single shared client is used. Its Authorization header is overwritten on each call so
+        /// that the latest Token is sent.
+        /// </summary>
+        static HttpClient _client = new HttpClient();
+        static MemoryCache _cache = new MemoryCache(new MemoryCacheOptions());
+
+        /// <summary>
+        /// The id must be integer text, because int.Parse throws FormatException otherwise and
+        /// nothing here catches it.
+        /// </summary>
+        public async Task<TenantModel> GetItemAsync(string id)
+        {
+            //request to API
+            var request = new BuildingSearchRequest
+            {
+                BuildingId = int.Parse(id)
+            };
+            var ep = Constants.APIBaseURL + "/tenant/search&Id=" + request.ToQueryString();
+            var uri = new Uri(ep);
+            _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", Constants.Token);
+            var response = await _client.GetAsync(uri);
+
+            if (response.IsSuccessStatusCode)
+            {
+                var serializer = JsonConvert.DeserializeObject<ServiceResponse<List<TenantModel>>>(await response.Content.ReadAsStringAsync());
+                return serializer.Success ? serializer.Data[0] : null;
+            }
+            return null;
+        }
+
+        public async Task<IEnumerable<TenantModel>> GetItemsAsync(TenantSearchRequest request = null, bool useCache = true)
+        {
+            try
+            {
+                List<TenantModel> retVal = null;
+                // A key such as "Tenants:12" for building 12. A null request and a null BuildingId
+                // share the key "Tenants:".
+                var cacheKey = $"Tenants:{request?.BuildingId}";
+
+                // When useCache is false the read is skipped, but the fresh result is still stored
+                // and replaces the old entry.
+                if (!useCache || !_cache.TryGetValue(cacheKey, out retVal))
+                {
+                    var httpClient = new HttpClient();
+                    //request for ALL items
+                    if (request == null)
+                    {
+                        request = new TenantSearchRequest();
+                    }
+                    var ep = Constants.APIBaseURL + "/tenant/search" + request.ToQueryString();
+                    var uri = new Uri(ep);
+                    httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", Constants.Token);
+                    var response = httpClient.GetAsync(uri);
+
+                    if (response.Result.IsSuccessStatusCode)
+                    {
+                        var serializer = JsonConvert.DeserializeObject<ServiceResponse<List<TenantModel>>>(await response.Result.Content.ReadAsStringAsync());
+                        if (serializer.Success)
+                        {
+                            retVal = serializer.Data;
+                            // This is an absolute expiry: entries are dropped five minutes after
+                            // being set, however often they are read. Failed calls are never
+                            // cached.
+                            _cache.Set(cacheKey, retVal, DateTimeOffset.Now.AddMinutes(Constants.CacheDurationMinutes));
+                        }
+                    }
+                }
+
+                return retVal;
+            }
+            catch (System.Exception ex)
+            {
+            }
+            return null;
+        }
+    }
+}

@@ -1,0 +1,215 @@
+using System;
+using System.Threading.Tasks;
+using Talmetra.Mobile.OTHVAC.Core;
+using Talmetra.Mobile.OTHVAC.Models;
+using Talmetra.Mobile.OTHVAC.Models.Enums;
+using Talmetra.Mobile.OTHVAC.Requests;
+using Talmetra.Mobile.OTHVAC.Services;
+using Talmetra.Mobile.OTHVAC.ViewModels;
+using Xamarin.Forms;
+using Xamarin.Forms.Xaml;
+
+namespace Talmetra.Mobile.OTHVAC.Views.Request
+{
+    [XamlCompilation(XamlCompilationOptions.Compile)]
+    public partial class CreateDetailsPage : PageBase<CreateRequestDetailsViewModel>
+    {
+        ScheduledRequestDataStore _store = new ScheduledRequestDataStore();
+
+        public CreateDetailsPage(BuildingPickerModel building, TenantPickerModel tenant, LeaseAreaPickerModel area)
+        {
+            InitializeComponent();
+
+            this.BindingContext = ViewModel;
+
+            ViewModel.Building = building;
+            ViewModel.Tenant = tenant;
+            ViewModel.LeaseArea = area;
+
+            pckService.SelectedIndex = 0;
+            // Index 3 makes the default duration 4 hours, since the hour picker is one-based.
+            pckHour.SelectedIndex = 3;
+            pckMinute.SelectedIndex = 0;
+
+            ViewModel.ExecuteLoadConfiguration();
+        }
+
+        protected override void OnAppearing()
+        {
+            base.OnAppearing();
+
+            // OnAppearing also runs when returning from the recurrence modal. The modal's result
+            // in SharedContext decides whether this booking is treated as weekly.
+            if (SharedContext.RecurranceContext != null)
+            {
+                ViewModel.IsRecurring = true;
+            }
+            else
+            {
+                ViewModel.IsRecurring = false;
+            }
+        }
+
+        private void Recurrance_Tapped(object sender, EventArgs e)
+        {
+            // The selected date at midnight plus the picked time of day gives the start moment
+            // passed to the recurrence modal.
+            var start = dtStartTime.Date.AddMilliseconds(tmStart.Time.TotalMilliseconds);
+
+            // Duration in minutes: the hour picker index plus one gives whole hours, and the
+            // minute picker index is used directly as minutes. For example, hour index 3 and
+            // minute index 2 give 240 + 2 = 242 minutes.
+            var hour = 60 * (pckHour.SelectedIndex + 1);
+            var minutes = pckMinute.SelectedIndex;
+
+            var duration = new TimeSpan(0, hour + minutes, 0);
+            MasterPage.Detail.Navigation.PushAsync(new Modal.RecurranceModal(ViewModel.Building, start, duration));
+        }
+
+        private async void btnSubmit_Clicked(object sender, EventArgs e)
+        {
+            // The cost is refreshed before confirmation so the dialog shows the current selection.
+            // If a calculation is already in progress, the dialog shows the last stored value
+            // instead.
+            await GetCost();
+
+            if (await DisplayAlert("Please Confirm", $"You are about to create a {ViewModel.EstimatedCostString} Overtime HVAC request.  Are you sure you wish to proceed?", "Yes", "No"))
+            {
+                ScheduledRequestModel result = null;
+                var model = new ScheduledRequestModel();
+
+                var hour = 60 * (pckHour.SelectedIndex + 1);
+                var minutes = pckMinute.SelectedIndex;
+
+                var start = dtStartTime.Date.AddMilliseconds(tmStart.Time.TotalMilliseconds);
+
+                // The service Id is the picker index plus one, so the order of ServiceOptions must
+                // match the service Ids.
+                model.ServiceType = new CommonModel() { Id = pckService.SelectedIndex + 1 };
+                model.LeaseArea = new CommonModel() { Id = ViewModel.LeaseArea.Id };
+                model.StartDate = dtStartTime.Date;
+                model.StartTime = tmStart.Time;
+                model.Duration = new TimeSpan(0, hour + minutes, 0);
+                // Both branches below replace this EndDate. For recurring bookings it becomes the
+                // series end date, and for one-time bookings it becomes the calendar date on which
+                // the service ends.
+                model.EndDate = dtStartTime.Date.AddMinutes(tmStart.Time.TotalMinutes).AddMinutes(hour + minutes);
+                model.Description = txtComments.Text;
+
+                if (SharedContext.RecurranceContext != null)
+                {
+                    // Each selected weekday is added as a flag. If no day was picked, Occurrences
+                    // stays None.
+                    var reck = ScheduleRecurrence.None;
+
+                    model.ScheduledRequestType = ScheduledRequestType.RecurringActivation;
+                    model.RecurrenceType = RecurrenceType.Weekly;
+
+                    if (SharedContext.RecurranceContext.OnSunday)
+                    {
+                        reck |= ScheduleRecurrence.Sunday;
+                    }
+
+                    if (SharedContext.RecurranceContext.OnMonday)
+                    {
+                        reck |= ScheduleRecurrence.Monday;
+                    }
+                    if (SharedContext.RecurranceContext.OnTuesday)
+                    {
+                        reck |= ScheduleRecurrence.Tuesday;
+                    }
+
+                    if (SharedContext.RecurranceContext.OnWednesday)
+                    {
+                        reck |= ScheduleRecurrence.Wednesday;
+                    }
+
+                    if (SharedContext.RecurranceContext.OnThursday)
+                    {
+                        reck |= ScheduleRecurrence.Thursday;
+                    }
+
+                    if (SharedContext.RecurranceContext.OnFriday)
+                    {
+                        reck |= ScheduleRecurrence.Friday;
+                    }
+
+                    if (SharedContext.RecurranceContext.OnSaturday)
+                    {
+                        reck |= ScheduleRecurrence.Saturday;
+                    }
+
+                    model.Occurrences = reck;
+                    model.EndDate = SharedContext.RecurranceContext.EndDate;
+                }
+                else
+                {
+                    // The end time can fall on the next day. A start at 22:00 with 4 hours gives
+                    // an EndDate one day later and an EndTime of 02:00.
+                    var end = start.AddMilliseconds(new TimeSpan(0, hour + minutes, 0).TotalMilliseconds);
+                    model.EndDate = end.Date;
+                    model.EndTime = end.TimeOfDay;
+
+                    model.ScheduledRequestType = ScheduledRequestType.OneTimeActivation;
+                    model.RecurrenceType = RecurrenceType.None;
+                }
+
+                ViewModel.IsBusy = true;
+                // The store call runs on a worker thread so the busy overlay can show. If the
+                // result is null, the user stays on this page with the inputs kept.
+                await Task.Run(() => { result = _store.CreateItemAsync(model).Result; });
+
+                if (result != null)
+                {
+                    // The recurrence settings are cleared so the next booking starts as one-time.
+                    SharedContext.RecurranceContext = null;
+                    this.MasterPage.Detail = new NavigationPage(new SuccessPage());
+                }
+
+                ViewModel.IsBusy = false;
+            }
+        }
+
+        private void pckHour_SelectedIndexChanged(object sender, EventArgs e) => GetCost();
+
+        private void pckMinute_SelectedIndexChanged(object sender, EventArgs e) => GetCost();
+
+        private void dtStartTime_DateSelected(object sender, DateChangedEventArgs e) => GetCost();
+
+        private void tmStart_PropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e) => GetCost();
+
+        /// <summary>
+        /// This flag is static, so it is shared by every instance of this page. While one cost
+        /// request is running, any other GetCost call returns at once without changing the
+        /// estimate.
+        /// </summary>
+        static bool _mutex = false;
+
+        private async Task GetCost()
+        {
+            try
+            {
+                if (_mutex == false)
+                {
+                    _mutex = true;
+
+                    var hour = 60 * (pckHour.SelectedIndex + 1);
+                    var minutes = pckMinute.SelectedIndex;
+
+                    var result = await _store.GetEstimatedCostAsync(new CalculateEstimatedCostRequest()
+                    {
+                        LeaseAreaId = ViewModel.LeaseArea.Id,
+                        Start = dtStartTime.Date.AddMinutes(tmStart.Time.TotalMinutes),
+                        Duration = hour + minutes
+                    });
+
+                    ViewModel.EstimatedCost = (double)result.EstimatedCost;
+                    ViewModel.EstimatedCostString = result.EstimatedCost.ToString("C");
+                }
+            }
+            catch (Exception) { }
+            finally { _mutex = false; }
+        }
+
+    }
+}
