@@ -48,9 +48,13 @@ namespace Talmetra.Mobile.OTHVAC.Core
         {
             // This is evaluated on every read, so changing SelectedEnvironment at runtime
             // redirects all later calls. An environment without a case here throws
-            // ArgumentException.
+            // ArgumentException. TALMETRA_API_URL, where set, takes the place of every
+            // environment.
             get
             {
+                var url = Environment.GetEnvironmentVariable("TALMETRA_API_URL");
+                if (!string.IsNullOrEmpty(url))
+                    return url;
                 switch (SelectedEnvironment)
                 {
                     case (EnvironmentType.Development):

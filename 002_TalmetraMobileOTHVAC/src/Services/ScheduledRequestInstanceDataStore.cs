@@ -7,6 +7,7 @@ using System.Net.Http;
 using Newtonsoft.Json;
 using System.Net.Http.Headers;
 using Talmetra.Mobile.OTHVAC.Requests;
+using Talmetra.Mobile.OTHVAC.Extensions;
 using Talmetra.Mobile.OTHVAC.Core;
 using Talmetra.Mobile.OTHVAC.Models.Enums;
 using System.Linq;

@@ -1,5 +1,4 @@
 using Talmetra.Mobile.OTHVAC.Core;
-using Talmetra.Mobile.OTHVAC.Models.Api;
 using Talmetra.Mobile.OTHVAC.Services;
 using Xamarin.Forms;
 

@@ -50,7 +50,7 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
                 // Title depends on mode: in Picker mode it shows the chosen tenant's name so the
                 // user sees whose areas are listed.
                 SetProperty(ref _mode, value);
-                if (_mode == PickerModeType.Picker)
+                if (_mode == PickerModeType.CreateRequest)
                 {
                     if (SharedContext.SelectedTenant != null)
                     {
@@ -141,7 +141,7 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
                 try
                 {
                     List<AreaViewModel> _Areas = new List<AreaViewModel>();
-                    if (_mode == PickerModeType.Picker)
+                    if (_mode == PickerModeType.CreateRequest)
                     {
                         // Picker mode scopes areas to the building and tenant already chosen in
                         // the shared context; a missing one is sent as null.
@@ -252,7 +252,7 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
             set
             {
                 SetProperty(ref _mode, value);
-                if (_mode == PickerModeType.Picker)
+                if (_mode == PickerModeType.CreateRequest)
                 {
                     Title = "Select your building";
                 }
@@ -414,7 +414,7 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
             set
             {
                 SetProperty(ref _mode, value);
-                if (_mode == PickerModeType.Picker)
+                if (_mode == PickerModeType.CreateRequest)
                 {
                     if (SharedContext.SelectedBuilding != null)
                     {
@@ -497,7 +497,7 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
             try
             {
                 List<TenantViewModel> _tenants = new List<TenantViewModel>();
-                if (_mode == PickerModeType.Picker)
+                if (_mode == PickerModeType.CreateRequest)
                 {
                     var Results = _store.GetItemsAsync(new TenantSearchRequest { BuildingId = SharedContext.SelectedBuilding?.Id }, true).Result;
                     _tenants = Results.Select(p => new TenantViewModel(p)).ToList();

@@ -4,7 +4,6 @@ using Xamarin.Forms;
 
 using Talmetra.Mobile.OTHVAC.Core;
 using Talmetra.Mobile.OTHVAC.Models;
-using Talmetra.Mobile.OTHVAC.Models.GraphQLQuery;
 using Talmetra.Mobile.OTHVAC.Services;
 using Talmetra.Mobile.OTHVAC.Requests;
 
@@ -291,7 +290,7 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels {
             };
 
             // Recurrence filtering happens on the client after the fetch. The ids here are
-            // therefore compared directly with ScheduledRequestOccurrence flags in
+            // therefore compared directly with ScheduleRecurrence flags in
             // RequestListViewModel.
             if (SharedContext.RequestFilter?.SelectedRecurrenceOption != null)
                 SelectedRecurrenceOption = SharedContext.RequestFilter.SelectedRecurrenceOption;

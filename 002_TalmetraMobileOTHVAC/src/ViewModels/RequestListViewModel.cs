@@ -7,7 +7,6 @@ using Xamarin.Forms;
 
 using Talmetra.Mobile.OTHVAC.Models;
 using Talmetra.Mobile.OTHVAC.Models.Enums;
-using Talmetra.Mobile.OTHVAC.Models.GraphQLQuery;
 using Talmetra.Mobile.OTHVAC.Services;
 using Talmetra.Mobile.OTHVAC.Requests;
 using Talmetra.Mobile.OTHVAC.Core;
@@ -71,7 +70,7 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels {
                             if (filter.SelectedRecurrenceOption.Id == 0)
                                 Requests = Requests.Where(p => p.Model.ScheduledRequestType == ScheduledRequestType.OneTimeActivation).ToList();
                             else if (filter.SelectedRecurrenceOption.Id != 127)
-                                Requests = Requests.Where(p => (p.Model.Occurrences & (ScheduledRequestOccurrence)filter.SelectedRecurrenceOption.Id) == (ScheduledRequestOccurrence)filter.SelectedRecurrenceOption.Id).ToList();
+                                Requests = Requests.Where(p => (p.Model.Occurrences & (ScheduleRecurrence)filter.SelectedRecurrenceOption.Id) == (ScheduleRecurrence)filter.SelectedRecurrenceOption.Id).ToList();
                         }
 
                         if (filter.SelectedSortOption != null && filter.SelectedSortOption.Id == 1)

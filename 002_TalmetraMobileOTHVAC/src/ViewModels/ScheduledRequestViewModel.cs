@@ -4,7 +4,6 @@ using Xamarin.Forms;
 
 using Talmetra.Mobile.OTHVAC.Models;
 using Talmetra.Mobile.OTHVAC.Models.Enums;
-using Talmetra.Mobile.OTHVAC.Models.GraphQLQuery;
 using Talmetra.Mobile.OTHVAC.Services;
 
 namespace Talmetra.Mobile.OTHVAC.ViewModels {

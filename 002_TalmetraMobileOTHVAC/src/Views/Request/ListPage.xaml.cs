@@ -6,9 +6,7 @@ using Talmetra.Mobile.OTHVAC.Services;
 using Talmetra.Mobile.OTHVAC.Models;
 using Talmetra.Mobile.OTHVAC.Models.Enums;
 using Talmetra.Mobile.OTHVAC.ViewModels;
-using Talmetra.Mobile.OTHVAC.Models.Requests;
 using Talmetra.Mobile.OTHVAC.Views.Request.Modal;
-using Talmetra.Mobile.OTHVAC.CustomException;
 using Talmetra.Mobile.OTHVAC.DependencyInterfaces;
 
 namespace Talmetra.Mobile.OTHVAC.Views.Request

@@ -50,7 +50,7 @@ namespace Talmetra.Mobile.OTHVAC.Views.Request.Modal
         {
             switch (_mode)
             {
-                case PickerModeType.Admin:
+                case PickerModeType.CreateRequest:
                     var store = DependencyService.Get<IAsyncDataStore<LeaseAreaPickerModel>>();
                     // Not awaited, so the page can close before the save completes.
                     store.SaveItemAsync(this.ViewModel.SelectedArea.Model);

@@ -46,7 +46,7 @@ namespace Talmetra.Mobile.OTHVAC.Views.Request.Modal
 
         private void ApplyButton_Clicked(object sender, EventArgs e)
         {
-            if (this._mode == PickerModeType.Normal)
+            if (this._mode == PickerModeType.CreateRequest)
             {
                 var buildingStore = DependencyService.Get<IAsyncDataStore<BuildingPickerModel>>();
                 var tenantStore = DependencyService.Get<IAsyncDataStore<TenantPickerModel>>();

@@ -46,7 +46,7 @@ namespace Talmetra.Mobile.OTHVAC.Views.Request.Modal
 
         private void ApplyButton_Clicked(object sender, EventArgs e)
         {
-            if (_mode == PickerModeType.General)
+            if (_mode == PickerModeType.CreateRequest)
             {
                 var tenant = DependencyService.Get<IAsyncDataStore<TenantPickerModel>>();
                 var area = DependencyService.Get<IAsyncDataStore<LeaseAreaPickerModel>>();
