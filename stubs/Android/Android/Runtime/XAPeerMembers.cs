@@ -1,0 +1,13 @@
+// Stand-in for Mono.Android's Android.Runtime.XAPeerMembers, the JniPeerMembers the bindings make.
+using System;
+using Java.Interop;
+
+namespace Android.Runtime
+{
+    public class XAPeerMembers : JniPeerMembers
+    {
+        public XAPeerMembers(string jniPeerTypeName, Type managedPeerType) : base(jniPeerTypeName, managedPeerType)
+        {
+        }
+    }
+}
