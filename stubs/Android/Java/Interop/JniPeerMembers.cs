@@ -49,6 +49,11 @@ namespace Java.Interop
                 Invoke(encodedMember, self, parameters);
             }
 
+            public void InvokeNonvirtualVoidMethod(string encodedMember, IJavaObject self, JniArgumentValue* parameters)
+            {
+                Invoke(encodedMember, self, parameters);
+            }
+
             public bool InvokeVirtualBooleanMethod(string encodedMember, IJavaObject self, JniArgumentValue* parameters)
             {
                 return (bool)Invoke(encodedMember, self, parameters);

@@ -1,0 +1,100 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace IO.Intercom.Android {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='io.intercom.android.sdk']/class[@name='Intercom']"
+	/// <summary>
+	/// The SDK's entry point: Initialize once with the application, then Client for the calls.
+	/// </summary>
+	[global::Android.Runtime.Register ("io/intercom/android/sdk/Intercom", DoNotGenerateAcw=true)]
+	public class Intercom : global::Java.Lang.Object {
+
+		static readonly JniPeerMembers _members = new XAPeerMembers ("io/intercom/android/sdk/Intercom", typeof (Intercom));
+
+		internal static new IntPtr class_ref {
+			get {
+				return _members.JniPeerType.PeerReference.Handle;
+			}
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		protected Intercom (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='io.intercom.android.sdk']/class[@name='Intercom']/method[@name='initialize' and count(parameter)=3 and parameter[1][@type='android.app.Application'] and parameter[2][@type='java.lang.String'] and parameter[3][@type='java.lang.String']]"
+		[Register ("initialize", "(Landroid/app/Application;Ljava/lang/String;Ljava/lang/String;)V", "")]
+		public static unsafe void Initialize (global::Android.App.Application application, string apiKey, string appId)
+		{
+			const string __id = "initialize.(Landroid/app/Application;Ljava/lang/String;Ljava/lang/String;)V";
+			IntPtr native_apiKey = JNIEnv.NewString (apiKey);
+			IntPtr native_appId = JNIEnv.NewString (appId);
+			try {
+				JniArgumentValue* __args = stackalloc JniArgumentValue [3];
+				__args [0] = new JniArgumentValue ((application == null) ? IntPtr.Zero : ((global::Java.Lang.Object) application).Handle);
+				__args [1] = new JniArgumentValue (native_apiKey);
+				__args [2] = new JniArgumentValue (native_appId);
+				_members.StaticMethods.InvokeVoidMethod (__id, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_apiKey);
+				JNIEnv.DeleteLocalRef (native_appId);
+			}
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='io.intercom.android.sdk']/class[@name='Intercom']/method[@name='client' and count(parameter)=0]"
+		[Register ("client", "()Lio/intercom/android/sdk/Intercom;", "")]
+		public static unsafe global::IO.Intercom.Android.Intercom Client ()
+		{
+			const string __id = "client.()Lio/intercom/android/sdk/Intercom;";
+			var __rm = _members.StaticMethods.InvokeObjectMethod (__id, null);
+			return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Intercom> (__rm.Handle, JniHandleOwnership.TransferLocalRef);
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='io.intercom.android.sdk']/class[@name='Intercom']/method[@name='registerIdentifiedUser' and count(parameter)=1 and parameter[1][@type='io.intercom.android.sdk.identity.Registration']]"
+		[Register ("registerIdentifiedUser", "(Lio/intercom/android/sdk/identity/Registration;)V", "")]
+		public unsafe void RegisterIdentifiedUser (global::IO.Intercom.Android.Identity.Registration userRegistration)
+		{
+			const string __id = "registerIdentifiedUser.(Lio/intercom/android/sdk/identity/Registration;)V";
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue ((userRegistration == null) ? IntPtr.Zero : ((global::Java.Lang.Object) userRegistration).Handle);
+			_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='io.intercom.android.sdk']/class[@name='Intercom']/method[@name='updateUser' and count(parameter)=1 and parameter[1][@type='io.intercom.android.sdk.UserAttributes']]"
+		[Register ("updateUser", "(Lio/intercom/android/sdk/UserAttributes;)V", "")]
+		public unsafe void UpdateUser (global::IO.Intercom.Android.UserAttributes userAttributes)
+		{
+			const string __id = "updateUser.(Lio/intercom/android/sdk/UserAttributes;)V";
+			JniArgumentValue* __args = stackalloc JniArgumentValue [1];
+			__args [0] = new JniArgumentValue ((userAttributes == null) ? IntPtr.Zero : ((global::Java.Lang.Object) userAttributes).Handle);
+			_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, __args);
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='io.intercom.android.sdk']/class[@name='Intercom']/method[@name='displayMessenger' and count(parameter)=0]"
+		[Register ("displayMessenger", "()V", "")]
+		public unsafe void DisplayMessenger ()
+		{
+			const string __id = "displayMessenger.()V";
+			_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, null);
+		}
+
+		// Metadata.xml XPath method reference: path="/api/package[@name='io.intercom.android.sdk']/class[@name='Intercom']/method[@name='logout' and count(parameter)=0]"
+		[Register ("logout", "()V", "")]
+		public unsafe void Logout ()
+		{
+			const string __id = "logout.()V";
+			_members.InstanceMethods.InvokeNonvirtualVoidMethod (__id, this, null);
+		}
+	}
+}
