@@ -158,7 +158,7 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
                         }, true)).Select(p => new AreaViewModel(p)).ToList();
                         // Filter mode puts an "All" row with Id 0 at index 0; the code below
                         // relies on that position as the default.
-                        _Areas.Insert(0, new AreaViewModel(new LeaseAreaPickerModel { Id = 0, LeaseName = "All" }));
+                        _Areas.Insert(0, new AreaViewModel(new LeaseAreaPickerModel { Id = 0, Name = "All", LeaseName = "All" }));
                     }
                     Areas = _Areas;
                     if (_mode == PickerModeType.Filter)

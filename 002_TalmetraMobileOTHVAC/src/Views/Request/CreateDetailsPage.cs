@@ -56,10 +56,10 @@ namespace Talmetra.Mobile.OTHVAC.Views.Request
             // passed to the recurrence modal.
             var start = dtStartTime.Date.AddMilliseconds(tmStart.Time.TotalMilliseconds);
 
-            // Duration in minutes: the hour picker index plus one gives whole hours, and the
-            // minute picker index is used directly as minutes. For example, hour index 3 and
+            // Duration in minutes: the chosen hour option's Id gives whole hours, and the minute
+            // picker index is used directly as minutes. For example, the "4 hours" option and
             // minute index 2 give 240 + 2 = 242 minutes.
-            var hour = 60 * (pckHour.SelectedIndex + 1);
+            var hour = 60 * ((CommonModel)pckHour.SelectedItem).Id;
             var minutes = pckMinute.SelectedIndex;
 
             var duration = new TimeSpan(0, hour + minutes, 0);
@@ -78,7 +78,7 @@ namespace Talmetra.Mobile.OTHVAC.Views.Request
                 ScheduledRequestModel result = null;
                 var model = new ScheduledRequestModel();
 
-                var hour = 60 * (pckHour.SelectedIndex + 1);
+                var hour = 60 * ((CommonModel)pckHour.SelectedItem).Id;
                 var minutes = pckMinute.SelectedIndex;
 
                 var start = dtStartTime.Date.AddMilliseconds(tmStart.Time.TotalMilliseconds);
@@ -193,7 +193,7 @@ namespace Talmetra.Mobile.OTHVAC.Views.Request
                 {
                     _mutex = true;
 
-                    var hour = 60 * (pckHour.SelectedIndex + 1);
+                    var hour = 60 * ((CommonModel)pckHour.SelectedItem).Id;
                     var minutes = pckMinute.SelectedIndex;
 
                     var result = await _store.GetEstimatedCostAsync(new CalculateEstimatedCostRequest()
