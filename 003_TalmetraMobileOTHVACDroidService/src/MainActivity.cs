@@ -13,6 +13,7 @@ namespace Talmetra.Mobile.OTHVAC.Droid
 
             Xamarin.Essentials.Platform.Init(this, savedInstanceState);
             Xamarin.Forms.Forms.Init(this, savedInstanceState);
+            IO.Intercom.Android.Intercom.Initialize(Application, Core.Constants.IntercomApiKeyAndroid, Core.Constants.IntercomAppId);
             LoadApplication(new App());
         }
     }

@@ -328,6 +328,33 @@ namespace Talmetra.Mobile.OTHVAC.Tests
         }
 
         [Fact]
+        public void Job11_LiveHelpRegistersTheUserOpensTheMessengerAndLogsOut()
+        {
+            Java.Interop.JniCallLog.Clear();
+            StartFresh();
+            var list = SignIn(Bob, BobPassword);
+            const string intercom = "io/intercom/android/sdk/Intercom.";
+            string[] Calls() => Java.Interop.JniCallLog.Calls.Select(c => c.ToString()).ToArray();
+            int Count(string call) => Calls().Count(c => c == intercom + call);
+
+            Assert.Contains(intercom + "initialize(android/app/Application{}, \"<intercom-android-api-key>\", \"<intercom-app-id>\")", Calls());
+            Assert.Contains($"{intercom}registerIdentifiedUser(io/intercom/android/sdk/identity/Registration{{userId=\"{Constants.User.UserGuid}\"}})", Calls());
+            Assert.Contains(intercom + "updateUser(io/intercom/android/sdk/UserAttributes{name=\"Bob Baker\", email=\"bob@harborpoint.example\"})", Calls());
+
+            var main = (MainPage)Phone.Run(() => Application.Current.MainPage);
+            Phone.Run(() => main.IsPresented = true);
+            TapRow(Find<ListView>(On<MenuPage>(), "Menu"), 1);
+            Phone.WaitFor(() => Count("displayMessenger()") == 1);
+            Phone.Run(() => ((IMenuItemController)list.ToolbarItems[0]).Activate());
+            Assert.Equal(2, Count("displayMessenger()"));
+
+            Phone.Run(() => main.IsPresented = true);
+            TapRow(Find<ListView>(On<MenuPage>(), "Menu"), 2);
+            On<SigninPage>();
+            Assert.Equal(1, Count("logout()"));
+        }
+
+        [Fact]
         public void Job12_SignOutForgetsTheUser()
         {
             StartFresh();

@@ -27,7 +27,7 @@ namespace Talmetra.Mobile.OTHVAC.Views.Request
             ViewModel.LeaseArea = area;
 
             pckService.SelectedIndex = 0;
-            // Index 3 makes the default duration 4 hours, since the hour picker is one-based.
+            // Index 3 is the fourth hour option: 4 hours where the minimum duration is one hour.
             pckHour.SelectedIndex = 3;
             pckMinute.SelectedIndex = 0;
 

@@ -9,6 +9,10 @@ namespace Android.App
 {
     public class Activity : Context
     {
+        static readonly Application _application = new Application();
+
+        public Application Application => _application;
+
         protected virtual void OnCreate(Bundle savedInstanceState)
         {
         }
