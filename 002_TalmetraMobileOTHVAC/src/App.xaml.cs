@@ -1,5 +1,6 @@
 using System;
 using System.CodeDom.Compiler;
+using System.Threading.Tasks;
 
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
@@ -20,6 +21,8 @@ namespace Talmetra.Mobile.OTHVAC
 
         public static string EVENT_LAUNCH_MAIN_PAGE = "EVENT_LAUNCH_MAIN_PAGE";
 
+        private Task _setupMainPage;
+
         public App()
         {
             // Registers a listener that discards every Xamarin.Forms internal log message.
@@ -38,10 +41,10 @@ namespace Talmetra.Mobile.OTHVAC
             // fresh page, so earlier navigation state is dropped.
             MessagingCenter.Subscribe<object>(this, EVENT_LAUNCH_LOGIN_PAGE, SetLoginPageAsRootPage);
             MessagingCenter.Subscribe<object>(this, EVENT_LAUNCH_MAIN_PAGE, SetMainPageAsRootPage);
-            SetupMainPage();
+            _setupMainPage = SetupMainPage();
         }
 
-        private async void SetupMainPage()
+        private async Task SetupMainPage()
         {
            // The saved user is always stored under key 1; a null result means nobody is signed in.
            var user = await DependencyService.Get<IAsyncDataStore<AuthModel>>().GetItemAsync(1);
@@ -69,10 +72,8 @@ namespace Talmetra.Mobile.OTHVAC
         {
             try
             {
-                // OnStart and SetupMainPage both run without waiting for each other, so MainPage
-                // may still be the sign-in page or unset here; the cast then yields null and the
-                // Detail assignment throws, which the catch below swallows and skips the building,
-                // tenant and area restore.
+                // Waits for SetupMainPage, so MainPage is set before its Detail is replaced.
+                await _setupMainPage;
                 var user = await DependencyService.Get<IAsyncDataStore<AuthModel>>().GetItemAsync(1);
                 if (user != null)
                 {

@@ -220,6 +220,9 @@ namespace Talmetra.Mobile.OTHVAC.Tests
             Phone.WaitFor(() => DependencyService.Get<IAsyncDataStore<LeaseAreaPickerModel>>().GetItemAsync(1).Result?.Id == 4);
             Assert.Equal(2, DependencyService.Get<IAsyncDataStore<BuildingPickerModel>>().GetItemAsync(1).Result.Id);
             Assert.Equal(3, DependencyService.Get<IAsyncDataStore<TenantPickerModel>>().GetItemAsync(1).Result.Id);
+            Assert.Equal(2, DependencyService.Get<IAsyncDataStore<BuildingPickerModel>>().GetItemsAsync().Result.Single().Id);
+            Assert.Equal(3, DependencyService.Get<IAsyncDataStore<TenantPickerModel>>().GetItemsAsync().Result.Single().Id);
+            Assert.Equal(4, DependencyService.Get<IAsyncDataStore<LeaseAreaPickerModel>>().GetItemsAsync().Result.Single().Id);
             Click(create, "Next");
             Assert.Contains("Suite 300", Texts(On<CreateDetailsPage>()));
 
@@ -359,6 +362,7 @@ namespace Talmetra.Mobile.OTHVAC.Tests
         {
             StartFresh();
             SignIn(Alice, AlicePassword);
+            Assert.Equal(Alice, DependencyService.Get<IAsyncDataStore<AuthModel>>().GetItemsAsync().Result.Single().Email);
             var main = (MainPage)Phone.Run(() => Application.Current.MainPage);
             Phone.Run(() => main.IsPresented = true);
             TapRow(Find<ListView>(On<MenuPage>(), "Menu"), 2);

@@ -22,9 +22,8 @@ namespace Talmetra.Mobile.OTHVAC.Data
 
         public BaseLocalData()
         {
-            // Table setup runs in the background, so the first query may start before the table
-            // exists.
-            InitializeAsync().SafeFireAndForget(false);
+            // Waits for the table setup, so the first query finds the table.
+            InitializeAsync().Wait();
         }
 
         private async Task InitializeAsync()

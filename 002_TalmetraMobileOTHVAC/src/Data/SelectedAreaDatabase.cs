@@ -14,11 +14,10 @@ namespace Talmetra.Mobile.OTHVAC.Data
     public class SelectedAreaDatabase : BaseLocalData<LeaseAreaSurrogate>, IAsyncDataStore<LeaseAreaPickerModel>
     {
         #region Read Operations
-        public Task<List<LeaseAreaPickerModel>> GetItemsAsync()
+        public async Task<List<LeaseAreaPickerModel>> GetItemsAsync()
         {
-            // Reads the model type as its own table, not the surrogate table used by the other
-            // methods.
-            return Database.Table<LeaseAreaPickerModel>().ToListAsync();
+            // Reads the surrogate table that the other methods use, each row's JSON as one item.
+            return (await Database.Table<LeaseAreaSurrogate>().ToListAsync()).Select(i => JsonConvert.DeserializeObject<LeaseAreaPickerModel>(i.Value)).ToList();
         }
 
         public Task<LeaseAreaPickerModel> GetItemAsync(int id)

@@ -14,11 +14,10 @@ namespace Talmetra.Mobile.OTHVAC.Data
     public class SelectedBuildingDatabase : BaseLocalData<BuildingSurrogate>, IAsyncDataStore<BuildingPickerModel>
     {
         #region Read Operations
-        public Task<List<BuildingPickerModel>> GetItemsAsync()
+        public async Task<List<BuildingPickerModel>> GetItemsAsync()
         {
-            // Reads the model type as its own table, not the surrogate table used by the other
-            // methods.
-            return Database.Table<BuildingPickerModel>().ToListAsync();
+            // Reads the surrogate table that the other methods use, each row's JSON as one item.
+            return (await Database.Table<BuildingSurrogate>().ToListAsync()).Select(i => JsonConvert.DeserializeObject<BuildingPickerModel>(i.Value)).ToList();
         }
 
         public Task<BuildingPickerModel> GetItemAsync(int id)

@@ -14,11 +14,10 @@ namespace Talmetra.Mobile.OTHVAC.Data
     public class SelectedTenantDatabase : BaseLocalData<TenantSurrogate>, IAsyncDataStore<TenantPickerModel>
     {
         #region Read Operations
-        public Task<List<TenantPickerModel>> GetItemsAsync()
+        public async Task<List<TenantPickerModel>> GetItemsAsync()
         {
-            // Reads the model type as its own table, not the surrogate table used by the other
-            // methods.
-            return Database.Table<TenantPickerModel>().ToListAsync();
+            // Reads the surrogate table that the other methods use, each row's JSON as one item.
+            return (await Database.Table<TenantSurrogate>().ToListAsync()).Select(i => JsonConvert.DeserializeObject<TenantPickerModel>(i.Value)).ToList();
         }
 
         public Task<TenantPickerModel> GetItemAsync(int id)

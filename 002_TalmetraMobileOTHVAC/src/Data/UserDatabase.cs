@@ -14,11 +14,10 @@ namespace Talmetra.Mobile.OTHVAC.Data
     public class UserDatabase : BaseLocalData<AuthSurrogate>, IAsyncDataStore<AuthModel>
     {
         #region Read Operations
-        public Task<List<AuthModel>> GetItemsAsync()
+        public async Task<List<AuthModel>> GetItemsAsync()
         {
-            // Reads the model type as its own table, not the surrogate table used by the other
-            // methods.
-            return Database.Table<AuthModel>().ToListAsync();
+            // Reads the surrogate table that the other methods use, each row's JSON as one item.
+            return (await Database.Table<AuthSurrogate>().ToListAsync()).Select(i => JsonConvert.DeserializeObject<AuthModel>(i.Value)).ToList();
         }
 
         public Task<AuthModel> GetItemAsync(int id)
