@@ -131,7 +131,8 @@ namespace Talmetra.Mobile.OTHVAC.Tests
         public void Job06_ListShowsOwnRequestsOfTheNextWeekSortedWithStatusAndCost()
         {
             StartFresh();
-            var rows = Loaded(SignIn(Bob, BobPassword), "lstRequests");
+            var list = SignIn(Bob, BobPassword);
+            var rows = Loaded(list, "lstRequests");
 
             var requests = rows.Select(r => (ScheduledRequestViewModel)r.BindingContext).ToList();
             Assert.NotEmpty(requests);
@@ -146,6 +147,14 @@ namespace Talmetra.Mobile.OTHVAC.Tests
                 Assert.Contains(140m.ToString("C"), texts);
                 Assert.Contains(texts, t => t == "Scheduled" || t == "Running");
             });
+
+            // On a phone set to German, whose dates read otherwise, the list loads too.
+            InCulture("de-DE", () =>
+            {
+                Phone.Run(() => list.Descendants().OfType<RefreshView>().Single().IsRefreshing = true);
+                return Loaded(list, "lstRequests");
+            });
+            Assert.Equal("", Find<Label>(list, "lblMessage").Text);
         }
 
         [Fact]
@@ -208,9 +217,14 @@ namespace Talmetra.Mobile.OTHVAC.Tests
                 EndDate = Tomorrow.ToString("MM/d/yyyy hh:mm:ss tt"),
                 ScheduledRequestStatuses = new[] { ScheduledRequestStatusComputed.Active, ScheduledRequestStatusComputed.Running }.ToList(),
             }).Result.Count();
-            Phone.Run(() => ((IButtonController)list.FindByName<ImageButton>("FilterButton")).SendClicked());
-            var create = On<CreatePage>();
-            Phone.WaitFor(() => Texts(create).Contains($"You have {today} OT HVAC requests scheduled for today"));
+            // On a phone set to German, whose dates read otherwise.
+            var create = InCulture("de-DE", () =>
+            {
+                Phone.Run(() => ((IButtonController)list.FindByName<ImageButton>("FilterButton")).SendClicked());
+                var page = On<CreatePage>();
+                Phone.WaitFor(() => Texts(page).Contains($"You have {today} OT HVAC requests scheduled for today"));
+                return page;
+            });
 
             Choose<SelectBuildingModal>("Select Building", "lstBuildings", "Riverside Plaza");
             Choose<SelectTenantModal>("Select Tenant", "lstTenant", "Cedar Design");

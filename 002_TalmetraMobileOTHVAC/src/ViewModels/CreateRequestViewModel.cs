@@ -4,6 +4,7 @@ using Talmetra.Mobile.OTHVAC.Requests;
 using Talmetra.Mobile.OTHVAC.Services;
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
@@ -254,8 +255,8 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
                     ScheduledRequestStatusComputed.TardyEnd,
                     ScheduledRequestStatusComputed.TardyStart,
                 },
-                StartDate = DateTime.Now.Date.ToString("MM/d/yyyy hh:mm:ss tt"),
-                EndDate = DateTime.Now.Date.AddDays(7).Date.ToString("MM/d/yyyy hh:mm:ss tt")
+                StartDate = DateTime.Now.Date.ToString("MM/d/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture),
+                EndDate = DateTime.Now.Date.AddDays(7).Date.ToString("MM/d/yyyy hh:mm:ss tt", CultureInfo.InvariantCulture)
             };
         }
         /// <summary>

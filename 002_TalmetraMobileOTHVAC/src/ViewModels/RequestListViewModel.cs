@@ -139,8 +139,8 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels {
         private ScheduledRequestSearchRequest ConstructRequest() {
             var result = new ScheduledRequestSearchRequest() {
                 ScheduledRequestStatuses = new List<ScheduledRequestStatusComputed>() { ScheduledRequestStatusComputed.Active, ScheduledRequestStatusComputed.AwaitingApproval, ScheduledRequestStatusComputed.Pending, ScheduledRequestStatusComputed.Running, ScheduledRequestStatusComputed.TardyEnd, ScheduledRequestStatusComputed.TardyStart },
-                StartDate = DateTime.Now.Date.ToString("MM/d/yyyy hh:mm:ss tt"),
-                EndDate = DateTime.Now.AddDays(7).Date.ToString("MM/d/yyyy hh:mm:ss tt"),
+                StartDate = DateTime.Now.Date.ToString("MM/d/yyyy hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture),
+                EndDate = DateTime.Now.AddDays(7).Date.ToString("MM/d/yyyy hh:mm:ss tt", System.Globalization.CultureInfo.InvariantCulture),
             };
 
             // Update the filters.
@@ -182,8 +182,8 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels {
                 }
 
                 if (filter.SelectedTimeFrameOption != null) {
-                    // The dates are parsed back with en-US, which matches the MM/d/yyyy format
-                    // written above, whatever the device culture is.
+                    // The dates are parsed back and written with en-US, which matches the MM/d/yyyy
+                    // format written above in the invariant culture, whatever the device culture is.
                     var convert = new System.Globalization.CultureInfo("en-US");
                     var start = Convert.ToDateTime(result.StartDate, convert);
 
@@ -191,16 +191,16 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels {
                         case 1:
                             // For example, if today is 03/5/2024, "Tomorrow" gives an end of
                             // 03/6/2024 12:00:00 AM. Any id not listed keeps the 7-day default.
-                            result.EndDate = start.AddDays(1).ToString("MM/d/yyyy hh:mm:ss tt");
+                            result.EndDate = start.AddDays(1).ToString("MM/d/yyyy hh:mm:ss tt", convert);
                             break;
                         case 2:
-                            result.EndDate = start.AddDays(7).ToString("MM/d/yyyy hh:mm:ss tt");
+                            result.EndDate = start.AddDays(7).ToString("MM/d/yyyy hh:mm:ss tt", convert);
                             break;
                         case 3:
-                            result.EndDate = start.AddDays(14).ToString("MM/d/yyyy hh:mm:ss tt");
+                            result.EndDate = start.AddDays(14).ToString("MM/d/yyyy hh:mm:ss tt", convert);
                             break;
                         case 4:
-                            result.EndDate = start.AddDays(30).ToString("MM/d/yyyy hh:mm:ss tt");
+                            result.EndDate = start.AddDays(30).ToString("MM/d/yyyy hh:mm:ss tt", convert);
                             break;
                     }
                 }

@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using Android.App;
 using Talmetra.Mobile.OTHVAC.Core;
@@ -62,6 +63,21 @@ namespace Talmetra.Mobile.OTHVAC.Tests.Support
             Type(page, "txtPassword", password);
             Click(page, "Login");
             return On<ListPage>();
+        }
+
+        /// <summary>Does the action with the phone set to another culture: its main thread, and the work the app starts from it.</summary>
+        public static T InCulture<T>(string name, Func<T> action)
+        {
+            var saved = Phone.Run(() => CultureInfo.CurrentCulture);
+            Phone.Run(() => CultureInfo.CurrentCulture = new CultureInfo(name));
+            try
+            {
+                return action();
+            }
+            finally
+            {
+                Phone.Run(() => CultureInfo.CurrentCulture = saved);
+            }
         }
 
         /// <summary>A user's pause between two touches (a page may drop a change made while it still looks up the last one).</summary>
