@@ -283,7 +283,21 @@ namespace Talmetra.Mobile.OTHVAC.Tests
             Assert.False(Find<Button>(recurrence, "btnSubmit").IsEnabled); // weekly, but no weekday yet
             Phone.Run(() => switches[1 + (int)Tomorrow.DayOfWeek].IsToggled = true);
             Click(recurrence, "Apply");
-            Phone.WaitFor(() => Texts(On<CreateDetailsPage>()).Contains($"Recurs every {Tomorrow.DayOfWeek} until {Tomorrow.AddHours(19).AddYears(1).ToShortDateString()}"));
+            var weekly = $"Recurs every {Tomorrow.DayOfWeek} until {Tomorrow.AddHours(19).AddYears(1).ToShortDateString()}";
+            Phone.WaitFor(() => Texts(On<CreateDetailsPage>()).Contains(weekly));
+
+            // Back from the recurrence with that weekday taken off, the page no longer names it; then it is put on again.
+            foreach (var on in new[] { false, true })
+            {
+                TapLabel(page, Phone.Run(() => page.ViewModel.RecurrenceLabel));
+                recurrence = On<RecurranceModal>();
+                Phone.Run(() => recurrence.Descendants().OfType<Switch>().ElementAt(1 + (int)Tomorrow.DayOfWeek).IsToggled = on);
+                if (on)
+                    Click(recurrence, "Apply");
+                else
+                    Phone.Run(() => recurrence.Navigation.PopAsync());
+                Phone.WaitFor(() => Texts(On<CreateDetailsPage>()).Contains(weekly) == on);
+            }
 
             Click(page, "Submit");
             Assert.Equal("Please Confirm", Phone.WaitFor(() => Phone.Dialog).Title);

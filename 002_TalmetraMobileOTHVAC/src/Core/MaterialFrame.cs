@@ -10,7 +10,7 @@ namespace Talmetra.Mobile.OTHVAC.Core
         public static BindableProperty ElevationProperty = BindableProperty.Create(
             propertyName: "Elevation",
             returnType: typeof(float),
-            declaringType: typeof(Button),
+            declaringType: typeof(MaterialFrame),
             defaultValue: 4f);
 
         public float Elevation

@@ -55,9 +55,9 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
             set
             {
                 SetProperty(ref _selectedDate, value);
-                    // The start time follows from today's weekday and the current time, not from
-                    // the picked date. If today's service hours end later than now, the start is
-                    // that end time; otherwise it is now.
+                    // The start time follows from the picked date's weekday. If that day's service
+                    // hours end later than now, or the date is after today, the start is that end
+                    // time; otherwise it is now.
                     if (_selectedService != null
                         && _selectedService.Id > 0)
                     {
@@ -65,11 +65,11 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
                         // and this setter has no catch.
                         var hours = _configuration.AvailableServiceSettings?
                             .Where(p => p.ServiceType.Id == _selectedService.Id)
-                            .SingleOrDefault()?.ServiceHours?.Where(p => p.DayOfWeek == DateTime.Now.DayOfWeek)
+                            .SingleOrDefault()?.ServiceHours?.Where(p => p.DayOfWeek == value.DayOfWeek)
                             .SingleOrDefault();
 
 
-                        if (hours != null && hours.EndTime > DateTime.Now.TimeOfDay)
+                        if (hours != null && (value.Date > DateTime.Today || hours.EndTime > DateTime.Now.TimeOfDay))
                         {
                             StartTime = hours.EndTime;
                         }
@@ -243,9 +243,11 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
                         days += ", Saturday";
                     }
 
-                    // Drops the leading ", ". If no day is selected the string is empty and Remove
-                    // throws.
-                    days = days.Remove(0, 2);
+                    // Drops the leading ", "; with no day selected the string stays empty.
+                    if (days.Length > 0)
+                    {
+                        days = days.Remove(0, 2);
+                    }
 
                     var lastCommaIndex = days.LastIndexOf(',');
                     if (lastCommaIndex != -1)
@@ -332,14 +334,13 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
                             InitDurationOptions();
                             InitDurationMinuteOptions();
 
-                            // SelectedDate is set after the service options exist but before a
-                            // service is selected, so its start-time logic is skipped at this
-                            // point.
-                            SelectedDate = (DateTime)_configuration.MinStartDate;
                             MinDate = (DateTime)_configuration.MinStartDate;
                             MaxDate = (DateTime)_configuration.MaxStartDate;
 
                             InitDefaultOptions();
+                            // SelectedDate is set once a service is selected, so its start-time
+                            // logic runs for the first date.
+                            SelectedDate = (DateTime)_configuration.MinStartDate;
                             HasServices = true;
                         }
                         else

@@ -124,6 +124,7 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
             set
             {
                 SetProperty(ref _endDateTime, value);
+                Validate();
             }
         }
         TimeSpan _duration;
@@ -219,8 +220,8 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
                     }
                     else
                     {
-                        // No weekday chosen makes it invalid without setting a message, so an
-                        // earlier message can stay on screen.
+                        // No weekday chosen makes it invalid, with a message naming what is missing.
+                        ErrorMessage = "Select at least one day";
                         IsValid = false;
                     }
                 }

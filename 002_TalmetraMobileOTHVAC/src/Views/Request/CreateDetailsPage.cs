@@ -181,17 +181,18 @@ namespace Talmetra.Mobile.OTHVAC.Views.Request
         /// <summary>
         /// This flag is static, so it is shared by every instance of this page. While one cost
         /// request is running, any other GetCost call returns at once without changing the
-        /// estimate.
+        /// estimate or the flag.
         /// </summary>
         static bool _mutex = false;
 
         private async Task GetCost()
         {
+            var running = false;
             try
             {
                 if (_mutex == false)
                 {
-                    _mutex = true;
+                    _mutex = running = true;
 
                     var hour = 60 * ((CommonModel)pckHour.SelectedItem).Id;
                     var minutes = pckMinute.SelectedIndex;
@@ -208,7 +209,7 @@ namespace Talmetra.Mobile.OTHVAC.Views.Request
                 }
             }
             catch (Exception) { }
-            finally { _mutex = false; }
+            finally { if (running) _mutex = false; }
         }
 
     }
