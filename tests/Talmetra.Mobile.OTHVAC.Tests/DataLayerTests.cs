@@ -1,7 +1,9 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using Talmetra.Mobile.OTHVAC.Core;
 using Talmetra.Mobile.OTHVAC.Extensions;
+using Talmetra.Mobile.OTHVAC.Models;
 using Talmetra.Mobile.OTHVAC.Models.Enums;
 using Talmetra.Mobile.OTHVAC.Requests;
 using Xunit;
@@ -27,6 +29,20 @@ namespace Talmetra.Mobile.OTHVAC.Tests
             Assert.Contains("ScheduledRequestStatuses=Active", pairs);
             Assert.Contains("ScheduledRequestStatuses=Running", pairs);
             Assert.DoesNotContain(pairs, p => p.StartsWith("TenantId=") || p.StartsWith("EndDate="));
+        }
+
+        [Fact]
+        public void DateWithOnlyATimeHasNoValueAndTheConverterGivesDateTimes()
+        {
+            UnspecificDateTime timeOnly = (DateTime?)null;
+            timeOnly.Time = new TimeSpan(9, 30, 0);
+            Assert.Equal(DateTime.MinValue, (DateTime)timeOnly);
+            Assert.Null((DateTime?)timeOnly);
+
+            UnspecificDateTime evening = new DateTime(2026, 12, 1, 18, 0, 0);
+            var converter = TypeDescriptor.GetConverter(typeof(UnspecificDateTime));
+            Assert.Equal(new DateTime(2026, 12, 1, 18, 0, 0), converter.ConvertTo(evening, typeof(DateTime)));
+            Assert.Equal(new DateTime(2026, 12, 1, 18, 0, 0), converter.ConvertTo(evening, typeof(DateTime?)));
         }
 
         [Fact]

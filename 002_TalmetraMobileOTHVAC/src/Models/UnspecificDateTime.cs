@@ -33,11 +33,12 @@ namespace Talmetra.Mobile.OTHVAC.Models
         public TimeSpan Time { get; set; }
 
         /// <summary>
-        /// True when any part is non-zero; all parts zero means no value.
+        /// True when any date part is non-zero; with no date parts there is no value, whatever the
+        /// time.
         /// </summary>
         public bool HasValue()
         {
-            return Year + Month + Day + Time.TotalMilliseconds > 0;
+            return Year + Month + Day > 0;
         }
 
         public static implicit operator UnspecificDateTime(DateTime inner)
@@ -97,7 +98,7 @@ namespace Talmetra.Mobile.OTHVAC.Models
 
         public override bool Equals(object obj)
         {
-            return (UnspecificDateTime)obj == this ;
+            return obj as UnspecificDateTime == this ;
         }
 
         /// <summary>
@@ -178,6 +179,16 @@ namespace Talmetra.Mobile.OTHVAC.Models
             if (destinationType == typeof(DateTime) || Nullable.GetUnderlyingType(destinationType) == typeof(DateTime)) return true;
 
             return base.CanConvertTo(context, destinationType);
+        }
+
+        public override object ConvertTo(ITypeDescriptorContext context, CultureInfo culture, object value, Type destinationType)
+        {
+            // The DateTime and nullable DateTime that CanConvertTo accepts go through the implicit
+            // operators; anything else goes to the base converter.
+            if (destinationType == typeof(DateTime)) return (DateTime)(value as UnspecificDateTime);
+            if (Nullable.GetUnderlyingType(destinationType) == typeof(DateTime)) return (DateTime?)(value as UnspecificDateTime);
+
+            return base.ConvertTo(context, culture, value, destinationType);
         }
     }
 }
