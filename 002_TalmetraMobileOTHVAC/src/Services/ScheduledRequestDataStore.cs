@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Talmetra.Mobile.OTHVAC.ViewModels;
 using System.Net.Http;
@@ -32,7 +33,7 @@ namespace Talmetra.Mobile.OTHVAC.Services
             {
                 Id = id
             };
-            var ep = Constants.APIBaseURL + "/schedule/search&Id=" + request.ToQueryString();
+            var ep = Constants.APIBaseURL + "/schedule/search" + request.ToQueryString();
             var uri = new Uri(ep);
 
             httpClient.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", Constants.Token);
@@ -40,7 +41,7 @@ namespace Talmetra.Mobile.OTHVAC.Services
             if (response.IsSuccessStatusCode)
             {
                 var serializer = JsonConvert.DeserializeObject<ServiceResponse<List<ScheduledRequestModel>>>(await response.Content.ReadAsStringAsync());
-                return serializer.Success ? serializer.Data[0] : null;
+                return serializer.Success ? serializer.Data.FirstOrDefault() : null;
             }
             return null;
         }
@@ -60,7 +61,7 @@ namespace Talmetra.Mobile.OTHVAC.Services
             if (response.IsSuccessStatusCode)
             {
                 var serializer = JsonConvert.DeserializeObject<ServiceResponse<List<ScheduledRequestConfigurationModel>>>(await response.Content.ReadAsStringAsync());
-                return serializer.Success ? serializer.Data[0] : null;
+                return serializer.Success ? serializer.Data.FirstOrDefault() : null;
             }
             return null;
         }
@@ -155,16 +156,16 @@ namespace Talmetra.Mobile.OTHVAC.Services
                 if (response.Result.IsSuccessStatusCode)
                 {
                     var obj = JsonConvert.DeserializeObject<ServiceResponse<List<ScheduledRequestModel>>>(serializer);
-                    return obj.Success ? obj.Data[0] : null;
+                    return obj.Success ? obj.Data.FirstOrDefault() : null;
                 }
                 else
                     throw new Exception(serializer);
             }
             catch (System.Exception ex)
             {
+                // A failed status or a network failure reaches the caller with its error.
+                throw;
             }
-
-            return null;
         }
 
         /// <summary>

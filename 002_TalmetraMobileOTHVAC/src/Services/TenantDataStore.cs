@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Linq;
 using System.Threading.Tasks;
 using Talmetra.Mobile.OTHVAC.Models;
 using Talmetra.Mobile.OTHVAC.ViewModels;
@@ -21,8 +22,8 @@ namespace Talmetra.Mobile.OTHVAC.Services
     public class TenantDataStore
     {
         /// <summary>
-        /// A single shared client is used. Its Authorization header is overwritten on each call so
-        /// that the latest Token is sent.
+        /// A single shared client is used. Each call puts the latest Token on its own request
+        /// message, so calls running together don't share headers.
         /// </summary>
         static HttpClient _client = new HttpClient();
         static MemoryCache _cache = new MemoryCache(new MemoryCacheOptions());
@@ -36,17 +37,18 @@ namespace Talmetra.Mobile.OTHVAC.Services
             //request to API
             var request = new BuildingSearchRequest
             {
-                BuildingId = int.Parse(id)
+                Id = int.Parse(id)
             };
-            var ep = Constants.APIBaseURL + "/tenant/search&Id=" + request.ToQueryString();
+            var ep = Constants.APIBaseURL + "/tenant/search" + request.ToQueryString();
             var uri = new Uri(ep);
-            _client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Bearer", Constants.Token);
-            var response = await _client.GetAsync(uri);
+            var message = new HttpRequestMessage(HttpMethod.Get, uri);
+            message.Headers.Authorization = new AuthenticationHeaderValue("Bearer", Constants.Token);
+            var response = await _client.SendAsync(message);
 
             if (response.IsSuccessStatusCode)
             {
                 var serializer = JsonConvert.DeserializeObject<ServiceResponse<List<TenantModel>>>(await response.Content.ReadAsStringAsync());
-                return serializer.Success ? serializer.Data[0] : null;
+                return serializer.Success ? serializer.Data.FirstOrDefault() : null;
             }
             return null;
         }
