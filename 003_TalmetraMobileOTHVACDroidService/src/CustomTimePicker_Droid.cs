@@ -24,6 +24,7 @@ namespace Talmetra.Mobile.OTHVAC.Droid.Services
                 return;
 
             Control.SetBackgroundResource(Resource.Drawable.line_dark_grey);
+            UpdateBorders();
 
             var element = Element as CustomControl.CustomTimePicker;
 
@@ -36,12 +37,15 @@ namespace Talmetra.Mobile.OTHVAC.Droid.Services
 
             // Setting Text here raises TextChanged again; that second pass sees the time rather
             // than the placeholder, so it stops there. Every change restores the element's text
-            // colour, ending the grey hint.
+            // colour, ending the grey hint. The control stays with the renderer, so the handler is
+            // added once and reads the element the renderer holds now.
+            if (e.OldElement != null)
+                return;
             Control.TextChanged += (object sender, Android.Text.TextChangedEventArgs arg) => {
-                if (arg.Text.ToString() == element.Placeholder)
+                if (arg.Text.ToString() == ((CustomControl.CustomTimePicker)Element).Placeholder)
                 {
-                    // 12-hour clock with a one-letter designator, e.g. 14:05 shows as "02:05 P".
-                    Control.Text = DateTime.Now.ToString("hh:mm t");
+                    // The element's selected time in its own format.
+                    Control.Text = DateTime.Today.Add(Element.Time).ToString(Element.Format);
                 }
                 Control.SetTextColor(Element.TextColor.ToAndroid());
             };
@@ -50,6 +54,11 @@ namespace Talmetra.Mobile.OTHVAC.Droid.Services
         protected override void OnElementPropertyChanged(object sender, System.ComponentModel.PropertyChangedEventArgs e)
         {
             base.OnElementPropertyChanged(sender, e);
+
+            if (e.PropertyName == CustomControl.CustomTimePicker.BorderColorProperty.PropertyName
+                || e.PropertyName == CustomControl.CustomTimePicker.IsBorderErrorVisibleProperty.PropertyName
+                || e.PropertyName == CustomControl.CustomTimePicker.BorderErrorColorProperty.PropertyName)
+                UpdateBorders();
         }
 
         private void UpdateBorders()

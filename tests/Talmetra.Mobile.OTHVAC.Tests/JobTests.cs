@@ -3,6 +3,7 @@ using System.Collections;
 using System.Linq;
 using Android.App;
 using Talmetra.Mobile.OTHVAC.Core;
+using Talmetra.Mobile.OTHVAC.CustomControl;
 using Talmetra.Mobile.OTHVAC.Droid;
 using Talmetra.Mobile.OTHVAC.Droid.Services;
 using Talmetra.Mobile.OTHVAC.Models;
@@ -415,10 +416,23 @@ namespace Talmetra.Mobile.OTHVAC.Tests
             var time = Phone.Renderers.OfType<CustomTimePicker_Droid>().Single();
             Assert.Equal("Select Start Time", time.Control.Text);
             Assert.Equal(Color.FromHex("#656565").ToAndroid().ToArgb(), time.Control.CurrentTextColor);
+            // Once the configuration is in, the first date's start time is filled in.
+            Phone.WaitFor(() => ((View)page.FindByName<Picker>("pckService").Parent).IsVisible && !page.ViewModel.IsBusy);
+            Assert.Equal(DateTime.Today.Add(page.ViewModel.StartTime).ToString("hh:mm tt"), time.Control.Text);
 
-            Phone.Run(() => page.FindByName<TimePicker>("tmStart").Time = new TimeSpan(18, 30, 0));
+            var picker = Find<CustomTimePicker>(page, "tmStart");
+            Phone.Run(() => picker.Time = new TimeSpan(18, 30, 0));
             Assert.Equal(DateTime.Today.AddHours(18.5).ToString("hh:mm tt"), time.Control.Text);
             Assert.Equal(Color.FromHex("#606060").ToAndroid().ToArgb(), time.Control.CurrentTextColor);
+
+            // The underline takes the border colour, and the error colour while the error shows.
+            Assert.Equal(picker.BorderColor.ToAndroid().ToArgb(), time.Control.Background.ColorFilter?.ToArgb());
+            Phone.Run(() =>
+            {
+                picker.BorderErrorColor = Color.Red;
+                picker.IsBorderErrorVisible = true;
+            });
+            Assert.Equal(Color.Red.ToAndroid().ToArgb(), time.Control.Background.ColorFilter?.ToArgb());
         }
     }
 }
