@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using System.Threading.Tasks;
 using Talmetra.Mobile.OTHVAC.Core;
-using Talmetra.Mobile.OTHVAC.Extensions;
 using SQLite;
 
 namespace Talmetra.Mobile.OTHVAC.Data
