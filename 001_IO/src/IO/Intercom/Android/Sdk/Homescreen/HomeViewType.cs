@@ -12,19 +12,19 @@ namespace IO.Intercom.Android.Sdk.Homescreen
     {
 
         [Register("ERROR_ROW")]
-        public const int ErrorRow = (int)4;
+        public const int ErrorRow = 4;
 
         [Register("LOADING_CONVERSATION_CARD")]
-        public const int LoadingConversationCard = (int)3;
+        public const int LoadingConversationCard = 3;
 
         [Register("MESSENGER_CARD")]
-        public const int MessengerCard = (int)2;
+        public const int MessengerCard = 2;
 
         [Register("NEW_CONVERSATION_CARD")]
-        public const int NewConversationCard = (int)0;
+        public const int NewConversationCard = 0;
 
         [Register("RECENT_CONVERSATION_CARD")]
-        public const int RecentConversationCard = (int)1;
+        public const int RecentConversationCard = 1;
 
         /// <summary>
         /// Internal constructor so the type cannot be created or extended outside this assembly.
