@@ -47,7 +47,7 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
         /// </summary>
         private void InitEnvironmentOptions()
         {
-            _environmentOptions.Add(new TalmetraCore.CommonModel() { Id = (int)(int)Models.Enums.EnvironmentType.Development, Name = "Development" });
+            _environmentOptions.Add(new TalmetraCore.CommonModel() { Id = (int)Models.Enums.EnvironmentType.Development, Name = "Development" });
             _environmentOptions.Add(new TalmetraCore.CommonModel() { Id = (int)Models.Enums.EnvironmentType.Integration, Name = "Integration" });
             _environmentOptions.Add(new TalmetraCore.CommonModel() { Id = (int)Models.Enums.EnvironmentType.Production, Name = "Production" });
         }

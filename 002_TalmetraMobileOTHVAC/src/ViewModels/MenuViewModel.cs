@@ -70,16 +70,16 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
                 if (_selectedItem != null)
                 {
                     _selectedItem.Selected = false;
-                    _selectedItem.BorderColor = (System.Drawing.Color)Color.White;
-                    _selectedItem.BackgroundColor = (System.Drawing.Color)Color.White;
+                    _selectedItem.BorderColor = Color.White;
+                    _selectedItem.BackgroundColor = Color.White;
                 }
                 if (value != null)
                 {
                     value.Selected = true;
                     // Highlight colours come from application resources "Primary" and
                     // "LightAccent", which must exist.
-                    value.BorderColor = (System.Drawing.Color)(Color)Application.Current.Resources["Primary"];
-                    value.BackgroundColor = (System.Drawing.Color)(Color)Application.Current.Resources["LightAccent"];
+                    value.BorderColor = (Color)Application.Current.Resources["Primary"];
+                    value.BackgroundColor = (Color)Application.Current.Resources["LightAccent"];
                 }
                 SetProperty(ref _selectedItem, value);
             }

@@ -41,7 +41,7 @@ namespace Talmetra.Mobile.OTHVAC.Views.Request.Modal
         {
             // The tap recognizer's CommandParameter is bound to the whole item, so the parameter
             // is the tapped BuildingViewModel.
-            this.ViewModel.SelectedBuilding = ((e as TappedEventArgs).Parameter as ViewModels.BuildingViewModel) as ViewModels.BuildingViewModel;
+            this.ViewModel.SelectedBuilding = (e as TappedEventArgs).Parameter as ViewModels.BuildingViewModel;
         }
 
         private void ApplyButton_Clicked(object sender, EventArgs e)
