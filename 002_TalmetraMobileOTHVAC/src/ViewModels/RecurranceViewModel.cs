@@ -113,7 +113,6 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
                 SetProperty(ref _startDateTime, value);
                 // The start time change always re-derives title, subtitle, end date and minimum
                 // end date, so any end date chosen earlier is overwritten.
-                var tmp = Duration;
                 Initialize();
             }
         }
@@ -134,7 +133,6 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
             set
             {
                 SetProperty(ref _duration, value);
-                var tmp = StartDateTime;
                 // Duration can be set before the start time; the texts are only built once a start
                 // time exists.
                 if (StartDateTime != DateTime.MinValue)

@@ -83,7 +83,7 @@ namespace Talmetra.Mobile.OTHVAC.Views.Public
                 _tapCounter = 0;
                 _tapTimer.Stop();
 
-                this.popupLoadingView.IsVisible = true; ;
+                this.popupLoadingView.IsVisible = true;
             }
         }
 
