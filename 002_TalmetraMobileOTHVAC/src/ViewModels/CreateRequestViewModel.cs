@@ -18,8 +18,7 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
     public class CreateRequestViewModel : BaseViewModel
     {
         /// <summary>
-        /// Shown as the picker text whenever no item is chosen; the field initialisers below repeat
-        /// these literals, so keep them in step.
+        /// Shown as the picker text whenever no item is chosen, at start too.
         /// </summary>
         const string BUILDING_PLACEHOLDER = "Select Building";
         const string TENANT_PLACEHOLDER = "Select Tenant";
@@ -29,7 +28,7 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
         ScheduledRequestInstanceDataStore _instanceStore = new ScheduledRequestInstanceDataStore();
 
         #region Building Picker
-        private string _selectedBuildingName = "Select Building";
+        private string _selectedBuildingName = BUILDING_PLACEHOLDER;
         public string SelectedBuildingName
         {
             get { return _selectedBuildingName; }
@@ -63,7 +62,7 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
         }
         #endregion
         #region Tenant Picker
-        private string _selectedTenantName= "Select Tenant";
+        private string _selectedTenantName= TENANT_PLACEHOLDER;
         public string SelectedTenantName
         {
             get { return _selectedTenantName; }
@@ -123,7 +122,7 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
         #endregion
 
         #region Area Picker
-        private string _selectedLeaseAreaName = "Select Area";
+        private string _selectedLeaseAreaName = AREA_PLACEHOLDER;
         public string SelectedLeaseAreaName
         {
             get { return _selectedLeaseAreaName; }
