@@ -15,7 +15,7 @@ namespace Talmetra.Mobile.OTHVAC.Data
         private static bool _initialized = false;
         private static readonly Lazy<SQLiteAsyncConnection> lazyInitializer = new Lazy<SQLiteAsyncConnection>(() =>
         {
-            return new SQLiteAsyncConnection(Constants.Data.DatabasePath, SQLiteOpenFlags.ReadWrite | SQLiteOpenFlags.Create | SQLiteOpenFlags.SharedCache | SQLiteOpenFlags.ProtectionCompleteUnlessOpen, true);
+            return new SQLiteAsyncConnection(Constants.Data.DatabasePath, Constants.Data.Flags, true);
         });
         public static SQLiteAsyncConnection Database => lazyInitializer.Value;
 
