@@ -133,10 +133,10 @@ namespace Talmetra.Mobile.OTHVAC.Requests
             get
             {
                 // Empty results give null rather than an empty array, same as Errors.
-                var errors = _internalMessages.Where(m => m.MessageType == MessageType.Warning);
-                if (errors.Any())
+                var warnings = _internalMessages.Where(m => m.MessageType == MessageType.Warning);
+                if (warnings.Any())
                 {
-                    return errors.ToArray();
+                    return warnings.ToArray();
                 }
                 else
                 {

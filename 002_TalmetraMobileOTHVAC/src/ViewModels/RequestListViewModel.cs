@@ -184,23 +184,23 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels {
                 if (filter.SelectedTimeFrameOption != null) {
                     // The dates are parsed back and written with en-US, which matches the MM/d/yyyy
                     // format written above in the invariant culture, whatever the device culture is.
-                    var convert = new System.Globalization.CultureInfo("en-US");
-                    var start = Convert.ToDateTime(result.StartDate, convert);
+                    var culture = new System.Globalization.CultureInfo("en-US");
+                    var start = Convert.ToDateTime(result.StartDate, culture);
 
                     switch (filter.SelectedTimeFrameOption.Id) {
                         case 1:
                             // For example, if today is 03/5/2024, "Tomorrow" gives an end of
                             // 03/6/2024 12:00:00 AM. Any id not listed keeps the 7-day default.
-                            result.EndDate = start.AddDays(1).ToString("MM/d/yyyy hh:mm:ss tt", convert);
+                            result.EndDate = start.AddDays(1).ToString("MM/d/yyyy hh:mm:ss tt", culture);
                             break;
                         case 2:
-                            result.EndDate = start.AddDays(7).ToString("MM/d/yyyy hh:mm:ss tt", convert);
+                            result.EndDate = start.AddDays(7).ToString("MM/d/yyyy hh:mm:ss tt", culture);
                             break;
                         case 3:
-                            result.EndDate = start.AddDays(14).ToString("MM/d/yyyy hh:mm:ss tt", convert);
+                            result.EndDate = start.AddDays(14).ToString("MM/d/yyyy hh:mm:ss tt", culture);
                             break;
                         case 4:
-                            result.EndDate = start.AddDays(30).ToString("MM/d/yyyy hh:mm:ss tt", convert);
+                            result.EndDate = start.AddDays(30).ToString("MM/d/yyyy hh:mm:ss tt", culture);
                             break;
                     }
                 }

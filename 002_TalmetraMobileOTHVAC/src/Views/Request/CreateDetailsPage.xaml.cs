@@ -100,46 +100,46 @@ namespace Talmetra.Mobile.OTHVAC.Views.Request
                 {
                     // Each selected weekday is added as a flag. If no day was picked, Occurrences
                     // stays None.
-                    var reck = ScheduleRecurrence.None;
+                    var occurrences = ScheduleRecurrence.None;
 
                     model.ScheduledRequestType = ScheduledRequestType.RecurringActivation;
                     model.RecurrenceType = RecurrenceType.Weekly;
 
                     if (SharedContext.RecurranceContext.OnSunday)
                     {
-                        reck |= ScheduleRecurrence.Sunday;
+                        occurrences |= ScheduleRecurrence.Sunday;
                     }
 
                     if (SharedContext.RecurranceContext.OnMonday)
                     {
-                        reck |= ScheduleRecurrence.Monday;
+                        occurrences |= ScheduleRecurrence.Monday;
                     }
                     if (SharedContext.RecurranceContext.OnTuesday)
                     {
-                        reck |= ScheduleRecurrence.Tuesday;
+                        occurrences |= ScheduleRecurrence.Tuesday;
                     }
 
                     if (SharedContext.RecurranceContext.OnWednesday)
                     {
-                        reck |= ScheduleRecurrence.Wednesday;
+                        occurrences |= ScheduleRecurrence.Wednesday;
                     }
 
                     if (SharedContext.RecurranceContext.OnThursday)
                     {
-                        reck |= ScheduleRecurrence.Thursday;
+                        occurrences |= ScheduleRecurrence.Thursday;
                     }
 
                     if (SharedContext.RecurranceContext.OnFriday)
                     {
-                        reck |= ScheduleRecurrence.Friday;
+                        occurrences |= ScheduleRecurrence.Friday;
                     }
 
                     if (SharedContext.RecurranceContext.OnSaturday)
                     {
-                        reck |= ScheduleRecurrence.Saturday;
+                        occurrences |= ScheduleRecurrence.Saturday;
                     }
 
-                    model.Occurrences = reck;
+                    model.Occurrences = occurrences;
                     model.EndDate = SharedContext.RecurranceContext.EndDate;
                 }
                 else

@@ -48,16 +48,16 @@ namespace Talmetra.Mobile.OTHVAC.Views.Request.Modal
         {
             if (_mode == PickerModeType.CreateRequest)
             {
-                var tenant = DependencyService.Get<IAsyncDataStore<TenantPickerModel>>();
-                var area = DependencyService.Get<IAsyncDataStore<LeaseAreaPickerModel>>();
+                var tenantStore = DependencyService.Get<IAsyncDataStore<TenantPickerModel>>();
+                var areaStore = DependencyService.Get<IAsyncDataStore<LeaseAreaPickerModel>>();
 
                 if (SharedContext.SelectedArea != null)
                 {
                     // The current area is stored before it is cleared below.
-                    area.SaveItemAsync(SharedContext.SelectedArea);
+                    areaStore.SaveItemAsync(SharedContext.SelectedArea);
                 }
 
-                tenant.SaveItemAsync(ViewModel.SelectedTenant.Model);
+                tenantStore.SaveItemAsync(ViewModel.SelectedTenant.Model);
 
                 SharedContext.SelectedArea = null;
                 SharedContext.SelectedTenant = ViewModel.SelectedTenant.Model;
