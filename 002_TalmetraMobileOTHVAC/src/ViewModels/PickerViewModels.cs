@@ -11,9 +11,9 @@ using Xamarin.Forms;
 namespace Talmetra.Mobile.OTHVAC.ViewModels
 {
     /// <summary>
-    /// Lease-area picker backing both choosing an area (Picker mode) and narrowing a list (Filter
-    /// mode); Mode must be set before loading, since the load reads _mode to decide the query and
-    /// whether to add "All".
+    /// Lease-area picker backing both choosing an area (CreateRequest mode) and narrowing a list
+    /// (Filter mode); Mode must be set before loading, since the load reads _mode to decide the
+    /// query and whether to add "All".
     /// </summary>
     public class SelectAreaViewModel : BaseViewModel
     {
@@ -22,7 +22,7 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
         private PickerModeType _mode;
         private string _filter = string.Empty;
         private AreaViewModel _selectedArea;
-        private List<AreaViewModel> _Areas = new List<AreaViewModel>();
+        private List<AreaViewModel> _areas = new List<AreaViewModel>();
         private List<AreaViewModel> _filteredAreas = new List<AreaViewModel>();
 
         public bool IsValid
@@ -47,8 +47,8 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
             get => _mode;
             set
             {
-                // Title depends on mode: in Picker mode it shows the chosen tenant's name so the
-                // user sees whose areas are listed.
+                // Title depends on mode: in CreateRequest mode it shows the chosen tenant's name so
+                // the user sees whose areas are listed.
                 SetProperty(ref _mode, value);
                 if (_mode == PickerModeType.CreateRequest)
                 {
@@ -70,13 +70,13 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
 
         public List<AreaViewModel> Areas
         {
-            get => _Areas;
+            get => _areas;
             private set
             {
-                SetProperty(ref _Areas, value);
+                SetProperty(ref _areas, value);
                 // A new source list resets the visible list to the full set, so a previous search
                 // text no longer applies until Filter is set again.
-                FilteredAreas = _Areas;
+                FilteredAreas = _areas;
             }
         }
         public List<AreaViewModel> FilteredAreas
@@ -140,17 +140,17 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
                 IsBusy = true;
                 try
                 {
-                    List<AreaViewModel> _Areas = new List<AreaViewModel>();
+                    List<AreaViewModel> areas = new List<AreaViewModel>();
                     if (_mode == PickerModeType.CreateRequest)
                     {
-                        // Picker mode scopes areas to the building and tenant already chosen in
-                        // the shared context; a missing one is sent as null.
-                        var Results = await _store.GetItemsAsync(new LeaseAreaSearchRequest { BuildingId = SharedContext.SelectedBuilding?.Id, TenantId = SharedContext.SelectedTenant?.Id }, true);
-                        _Areas = Results.Select(p => new AreaViewModel(p)).ToList();
+                        // CreateRequest mode scopes areas to the building and tenant already chosen
+                        // in the shared context; a missing one is sent as null.
+                        var results = await _store.GetItemsAsync(new LeaseAreaSearchRequest { BuildingId = SharedContext.SelectedBuilding?.Id, TenantId = SharedContext.SelectedTenant?.Id }, true);
+                        areas = results.Select(p => new AreaViewModel(p)).ToList();
                     }
                     else
                     {
-                        _Areas = (await _store.GetItemsAsync(new LeaseAreaSearchRequest
+                        areas = (await _store.GetItemsAsync(new LeaseAreaSearchRequest
                         {
                             BuildingId = SharedContext.FilteredBuilding?.Id == 0 ? null : SharedContext.FilteredBuilding?.Id,
                             TenantId = SharedContext.FilteredTenant?.Id == 0 ? null : SharedContext.FilteredTenant?.Id
@@ -158,9 +158,9 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
                         }, true)).Select(p => new AreaViewModel(p)).ToList();
                         // Filter mode puts an "All" row with Id 0 at index 0; the code below
                         // relies on that position as the default.
-                        _Areas.Insert(0, new AreaViewModel(new LeaseAreaPickerModel { Id = 0, Name = "All", LeaseName = "All" }));
+                        areas.Insert(0, new AreaViewModel(new LeaseAreaPickerModel { Id = 0, Name = "All", LeaseName = "All" }));
                     }
-                    Areas = _Areas;
+                    Areas = areas;
                     if (_mode == PickerModeType.Filter)
                     {
                         if (SharedContext.FilteredArea != null)
@@ -322,14 +322,14 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
                 try
                 {
                     var request = new BuildingSearchRequest();
-                    var _buildings = (await _buildingStore.GetItemsAsync(request, true)).Select(p => new BuildingViewModel(p)).ToList();
+                    var buildings = (await _buildingStore.GetItemsAsync(request, true)).Select(p => new BuildingViewModel(p)).ToList();
                     if (_mode == PickerModeType.Filter)
                     {
                         // "All" with Id 0 is added only in Filter mode; the area and tenant loads
                         // translate Id 0 back to null.
-                        _buildings.Insert(0,new BuildingViewModel(new BuildingPickerModel { Id=0, Name = "All"}));
+                        buildings.Insert(0,new BuildingViewModel(new BuildingPickerModel { Id=0, Name = "All"}));
                     }
-                    Buildings = _buildings;
+                    Buildings = buildings;
 
                     if (_mode == PickerModeType.Filter)
                     {
@@ -381,7 +381,7 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
     }
 
     /// <summary>
-    /// Tenant picker; in Picker mode it lists tenants of the building already chosen.
+    /// Tenant picker; in CreateRequest mode it lists tenants of the building already chosen.
     /// </summary>
     public class SelectTenantViewModel : BaseViewModel
     {
@@ -496,22 +496,22 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels
             IsBusy = true;
             try
             {
-                List<TenantViewModel> _tenants = new List<TenantViewModel>();
+                List<TenantViewModel> tenants = new List<TenantViewModel>();
                 if (_mode == PickerModeType.CreateRequest)
                 {
-                    var Results = _store.GetItemsAsync(new TenantSearchRequest { BuildingId = SharedContext.SelectedBuilding?.Id }, true).Result;
-                    _tenants = Results.Select(p => new TenantViewModel(p)).ToList();
+                    var results = _store.GetItemsAsync(new TenantSearchRequest { BuildingId = SharedContext.SelectedBuilding?.Id }, true).Result;
+                    tenants = results.Select(p => new TenantViewModel(p)).ToList();
                 }
                 else
                 {
 
-                    _tenants = _store.GetItemsAsync(new TenantSearchRequest
+                    tenants = _store.GetItemsAsync(new TenantSearchRequest
                     {
                         BuildingId = SharedContext.FilteredBuilding?.Id == 0 ? null : SharedContext.FilteredBuilding?.Id
                     }, true).Result.Select(p => new TenantViewModel(p)).ToList();
-                    _tenants.Insert(0, new TenantViewModel(new TenantPickerModel { Id = 0, Name = "All" }));
+                    tenants.Insert(0, new TenantViewModel(new TenantPickerModel { Id = 0, Name = "All" }));
                 }
-                Tenants = _tenants;
+                Tenants = tenants;
                 if (_mode == PickerModeType.Filter)
                 {
                     if (SharedContext.FilteredTenant != null)
