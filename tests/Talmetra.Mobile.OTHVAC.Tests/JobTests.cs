@@ -175,7 +175,7 @@ namespace Talmetra.Mobile.OTHVAC.Tests
 
             Pick<SelectBuildingModal>(() => TapLabel(filter, "All"), "lstBuildings", "harbor", "Harbor Point Tower");
             Pick<SelectTenantModal>(() => Tap(Find<Label>(filter, "lblTenant")), "lstTenant", "bright", "Bright Analytics");
-            Pick<SelectAreaModal>(() => Tap(Find<Label>(filter, "lblLeaseArea")), "lstTenant", "14", "Floor 14");
+            Pick<SelectAreaModal>(() => Tap(Find<Label>(filter, "lblLeaseArea")), "lstAreas", "14", "Floor 14");
             var shown = Texts(filter);
             Assert.Equal(new[] { "Harbor Point Tower", "Bright Analytics", "Floor 14" }, new[] { "Building Name", "Tenant Name", "Area" }.Select(label => shown[shown.IndexOf(label) + 1]));
             Click(filter, "Apply Filters");
@@ -229,7 +229,7 @@ namespace Talmetra.Mobile.OTHVAC.Tests
 
             Choose<SelectBuildingModal>("Select Building", "lstBuildings", "Riverside Plaza");
             Choose<SelectTenantModal>("Select Tenant", "lstTenant", "Cedar Design");
-            Choose<SelectAreaModal>("Select Area", "lstTenant", "Suite 300");
+            Choose<SelectAreaModal>("Select Area", "lstAreas", "Suite 300");
 
             Assert.True(Find<Button>(create, "btnSubmit").IsEnabled);
             Phone.WaitFor(() => DependencyService.Get<IAsyncDataStore<LeaseAreaPickerModel>>().GetItemAsync(1).Result?.Id == 4);
