@@ -4,6 +4,7 @@ using Xamarin.Forms;
 
 using Talmetra.Mobile.OTHVAC.Core;
 using Talmetra.Mobile.OTHVAC.Models;
+using Talmetra.Mobile.OTHVAC.Models.Enums;
 using Talmetra.Mobile.OTHVAC.Services;
 using Talmetra.Mobile.OTHVAC.Requests;
 
@@ -256,35 +257,35 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels {
                     Name = "One-time only",
                 },
                 new CommonModel() {
-                    Id = 127,
+                    Id = (int)ScheduleRecurrence.Everyday,
                     Name = "Everyday",
                 },
                 new CommonModel() {
-                    Id = 64,
+                    Id = (int)ScheduleRecurrence.Sunday,
                     Name = "Sunday",
                 },
                 new CommonModel() {
-                    Id = 1,
+                    Id = (int)ScheduleRecurrence.Monday,
                     Name = "Monday",
                 },
                 new CommonModel() {
-                    Id = 2,
+                    Id = (int)ScheduleRecurrence.Tuesday,
                     Name = "Tuesday",
                 },
                 new CommonModel() {
-                    Id = 4,
+                    Id = (int)ScheduleRecurrence.Wednesday,
                     Name = "Wednesday",
                 },
                 new CommonModel() {
-                    Id = 8,
+                    Id = (int)ScheduleRecurrence.Thursday,
                     Name = "Thursday",
                 },
                 new CommonModel() {
-                    Id = 16,
+                    Id = (int)ScheduleRecurrence.Friday,
                     Name = "Friday",
                 },
                 new CommonModel() {
-                    Id = 32,
+                    Id = (int)ScheduleRecurrence.Saturday,
                     Name = "Saturday",
                 },
             };

@@ -69,7 +69,7 @@ namespace Talmetra.Mobile.OTHVAC.ViewModels {
                         if (filter.SelectedRecurrenceOption != null && filter.SelectedRecurrenceOption.Id != -1) {
                             if (filter.SelectedRecurrenceOption.Id == 0)
                                 Requests = Requests.Where(p => p.Model.ScheduledRequestType == ScheduledRequestType.OneTimeActivation).ToList();
-                            else if (filter.SelectedRecurrenceOption.Id != 127)
+                            else if (filter.SelectedRecurrenceOption.Id != (int)ScheduleRecurrence.Everyday)
                                 Requests = Requests.Where(p => (p.Model.Occurrences & (ScheduleRecurrence)filter.SelectedRecurrenceOption.Id) == (ScheduleRecurrence)filter.SelectedRecurrenceOption.Id).ToList();
                         }
 
