@@ -25,15 +25,15 @@ namespace Talmetra.Mobile.OTHVAC.Services
                 return false;
             }
 
-            var serializer = JsonConvert.DeserializeObject<ServiceResponse<AuthModel>>(await response.Content.ReadAsStringAsync());
-            if (!serializer.Success || serializer.Data == null)
+            var serviceResponse = JsonConvert.DeserializeObject<ServiceResponse<AuthModel>>(await response.Content.ReadAsStringAsync());
+            if (!serviceResponse.Success || serviceResponse.Data == null)
             {
                 return false;
             }
 
-            Constants.User = serializer.Data;
-            Constants.Token = serializer.Data.Token;
-            await DependencyService.Get<IAsyncDataStore<AuthModel>>().SaveItemAsync(serializer.Data);
+            Constants.User = serviceResponse.Data;
+            Constants.Token = serviceResponse.Data.Token;
+            await DependencyService.Get<IAsyncDataStore<AuthModel>>().SaveItemAsync(serviceResponse.Data);
             return true;
         }
 

@@ -33,10 +33,10 @@ namespace Talmetra.Mobile.OTHVAC.Services
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var serializer = JsonConvert.DeserializeObject<ServiceResponse<List<PickerModel>>>(await response.Content.ReadAsStringAsync());
-                    if (serializer.Success)
+                    var serviceResponse = JsonConvert.DeserializeObject<ServiceResponse<List<PickerModel>>>(await response.Content.ReadAsStringAsync());
+                    if (serviceResponse.Success)
                     {
-                        retVal = serializer.Data[0];
+                        retVal = serviceResponse.Data[0];
                         _cache.Set(cacheKey, retVal, DateTimeOffset.Now.AddMinutes(Constants.CacheDurationMinutes));
                     }
                 }

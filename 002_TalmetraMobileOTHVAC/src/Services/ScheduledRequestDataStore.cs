@@ -40,8 +40,8 @@ namespace Talmetra.Mobile.OTHVAC.Services
             var response = await httpClient.GetAsync(uri);
             if (response.IsSuccessStatusCode)
             {
-                var serializer = JsonConvert.DeserializeObject<ServiceResponse<List<ScheduledRequestModel>>>(await response.Content.ReadAsStringAsync());
-                return serializer.Success ? serializer.Data.FirstOrDefault() : null;
+                var serviceResponse = JsonConvert.DeserializeObject<ServiceResponse<List<ScheduledRequestModel>>>(await response.Content.ReadAsStringAsync());
+                return serviceResponse.Success ? serviceResponse.Data.FirstOrDefault() : null;
             }
             return null;
         }
@@ -60,8 +60,8 @@ namespace Talmetra.Mobile.OTHVAC.Services
             var response = await httpClient.GetAsync(uri);
             if (response.IsSuccessStatusCode)
             {
-                var serializer = JsonConvert.DeserializeObject<ServiceResponse<List<ScheduledRequestConfigurationModel>>>(await response.Content.ReadAsStringAsync());
-                return serializer.Success ? serializer.Data.FirstOrDefault() : null;
+                var serviceResponse = JsonConvert.DeserializeObject<ServiceResponse<List<ScheduledRequestConfigurationModel>>>(await response.Content.ReadAsStringAsync());
+                return serviceResponse.Success ? serviceResponse.Data.FirstOrDefault() : null;
             }
             return null;
         }
@@ -89,8 +89,8 @@ namespace Talmetra.Mobile.OTHVAC.Services
 
                 if (response.Result.IsSuccessStatusCode)
                 {
-                    var serializer = JsonConvert.DeserializeObject<ServiceResponse<List<ScheduledRequestModel>>>(await response.Result.Content.ReadAsStringAsync());
-                    return serializer.Success ? serializer.Data : null;
+                    var serviceResponse = JsonConvert.DeserializeObject<ServiceResponse<List<ScheduledRequestModel>>>(await response.Result.Content.ReadAsStringAsync());
+                    return serviceResponse.Success ? serviceResponse.Data : null;
                 }
             }
             catch (System.Exception ex)
@@ -116,13 +116,13 @@ namespace Talmetra.Mobile.OTHVAC.Services
                 var response = httpClient.PostAsync(uri, content);
                 if (response.Result.IsSuccessStatusCode)
                 {
-                    var serializer = await response.Result.Content.ReadAsStringAsync();
-                    var obj = JsonConvert.DeserializeObject<ServiceResponse<List<ScheduledRequestModel>>>(serializer);
+                    var responseString = await response.Result.Content.ReadAsStringAsync();
+                    var serviceResponse = JsonConvert.DeserializeObject<ServiceResponse<List<ScheduledRequestModel>>>(responseString);
                     // A Success false body is thrown with the raw response text and then caught
                     // below, so the caller gets null for every failure.
-                    if (!obj.Success)
-                        throw new Exception(serializer);
-                    return obj.Success ? obj.Data[0] : null;
+                    if (!serviceResponse.Success)
+                        throw new Exception(responseString);
+                    return serviceResponse.Success ? serviceResponse.Data[0] : null;
                 }
             }
             catch (System.Exception ex)
@@ -152,14 +152,14 @@ namespace Talmetra.Mobile.OTHVAC.Services
                 var response = client.PostAsync(uri, content);
                 // The body is read before the status check so a failure body can go into the
                 // thrown exception.
-                var serializer = await response.Result.Content.ReadAsStringAsync();
+                var responseString = await response.Result.Content.ReadAsStringAsync();
                 if (response.Result.IsSuccessStatusCode)
                 {
-                    var obj = JsonConvert.DeserializeObject<ServiceResponse<List<ScheduledRequestModel>>>(serializer);
-                    return obj.Success ? obj.Data.FirstOrDefault() : null;
+                    var serviceResponse = JsonConvert.DeserializeObject<ServiceResponse<List<ScheduledRequestModel>>>(responseString);
+                    return serviceResponse.Success ? serviceResponse.Data.FirstOrDefault() : null;
                 }
                 else
-                    throw new Exception(serializer);
+                    throw new Exception(responseString);
             }
             catch (System.Exception ex)
             {
@@ -195,8 +195,8 @@ namespace Talmetra.Mobile.OTHVAC.Services
 
                 if (response.IsSuccessStatusCode)
                 {
-                    var serializer = JsonConvert.DeserializeObject<ServiceResponse<List<EstimatedCostModel>>>(responseString);
-                    return serializer.Success ? serializer.Data[0] : null;
+                    var serviceResponse = JsonConvert.DeserializeObject<ServiceResponse<List<EstimatedCostModel>>>(responseString);
+                    return serviceResponse.Success ? serviceResponse.Data[0] : null;
                 }
                 else
                     throw new Exception(responseString);

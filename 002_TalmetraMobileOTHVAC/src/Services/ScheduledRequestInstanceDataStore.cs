@@ -39,13 +39,13 @@ namespace Talmetra.Mobile.OTHVAC.Services
                 var response = await httpClient.GetAsync(uri);
                 if (response.IsSuccessStatusCode)
                 {
-                    var serializer = JsonConvert.DeserializeObject<ServiceResponse<List<CalendarModel>>>(await response.Content.ReadAsStringAsync());
-                    if (serializer.Success)
+                    var serviceResponse = JsonConvert.DeserializeObject<ServiceResponse<List<CalendarModel>>>(await response.Content.ReadAsStringAsync());
+                    if (serviceResponse.Success)
                     {
                         // Status filtering happens on the client, and a null status list keeps
                         // everything. The query is lazy, so it runs each time the result is
                         // enumerated.
-                        return serializer.Data
+                        return serviceResponse.Data
                             .SelectMany(p => p.Instances)
                             .Where(p => request == null || request.ScheduledRequestStatuses == null || request.ScheduledRequestStatuses.Contains(p.Status));
                     }

@@ -47,8 +47,8 @@ namespace Talmetra.Mobile.OTHVAC.Services
 
             if (response.IsSuccessStatusCode)
             {
-                var serializer = JsonConvert.DeserializeObject<ServiceResponse<List<TenantModel>>>(await response.Content.ReadAsStringAsync());
-                return serializer.Success ? serializer.Data.FirstOrDefault() : null;
+                var serviceResponse = JsonConvert.DeserializeObject<ServiceResponse<List<TenantModel>>>(await response.Content.ReadAsStringAsync());
+                return serviceResponse.Success ? serviceResponse.Data.FirstOrDefault() : null;
             }
             return null;
         }
@@ -79,10 +79,10 @@ namespace Talmetra.Mobile.OTHVAC.Services
 
                     if (response.Result.IsSuccessStatusCode)
                     {
-                        var serializer = JsonConvert.DeserializeObject<ServiceResponse<List<TenantModel>>>(await response.Result.Content.ReadAsStringAsync());
-                        if (serializer.Success)
+                        var serviceResponse = JsonConvert.DeserializeObject<ServiceResponse<List<TenantModel>>>(await response.Result.Content.ReadAsStringAsync());
+                        if (serviceResponse.Success)
                         {
-                            retVal = serializer.Data;
+                            retVal = serviceResponse.Data;
                             // This is an absolute expiry: entries are dropped five minutes after
                             // being set, however often they are read. Failed calls are never
                             // cached.
