@@ -221,7 +221,7 @@ namespace Talmetra.Mobile.OTHVAC.Tests
             // On a phone set to German, whose dates read otherwise.
             var create = InCulture("de-DE", () =>
             {
-                Phone.Run(() => ((IButtonController)list.FindByName<ImageButton>("FilterButton")).SendClicked());
+                Phone.Run(() => ((IButtonController)list.FindByName<ImageButton>("AddItemButton")).SendClicked());
                 var page = On<CreatePage>();
                 Phone.WaitFor(() => Texts(page).Contains($"You have {today} OT HVAC requests scheduled for today"));
                 return page;
@@ -262,7 +262,7 @@ namespace Talmetra.Mobile.OTHVAC.Tests
             DependencyService.Get<IAsyncDataStore<TenantPickerModel>>().SaveItemAsync(new TenantPickerModel { Id = 3, Name = "Cedar Design" }).Wait();
             DependencyService.Get<IAsyncDataStore<LeaseAreaPickerModel>>().SaveItemAsync(new LeaseAreaPickerModel { Id = 4, Name = "Suite 300" }).Wait();
             var list = (ListPage)Launch();
-            Phone.Run(() => ((IButtonController)list.FindByName<ImageButton>("FilterButton")).SendClicked());
+            Phone.Run(() => ((IButtonController)list.FindByName<ImageButton>("AddItemButton")).SendClicked());
             Click(On<CreatePage>(), "Next");
             var page = On<CreateDetailsPage>();
 
@@ -407,7 +407,7 @@ namespace Talmetra.Mobile.OTHVAC.Tests
         {
             StartFresh();
             var list = SignIn(Alice, AlicePassword);
-            Phone.Run(() => ((IButtonController)list.FindByName<ImageButton>("FilterButton")).SendClicked());
+            Phone.Run(() => ((IButtonController)list.FindByName<ImageButton>("AddItemButton")).SendClicked());
             var page = On<CreateDetailsPage>();
 
             var pickers = Phone.Renderers.OfType<CustomPickerRenderer_Droid>().ToList();
